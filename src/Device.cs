@@ -707,11 +707,7 @@ namespace dortator
                 for (int j = 0; j < args.Count(); j++)
                 {
                     string[] row = (args[j]).Split(',');
-                    int count;
-                    if (!sensor.Equals("T0"))
-                        count = row.Count() - row.Count() % 3;
-                    else
-                        count = row.Count();
+                    int count = row.Count();
                     data.Add(String.Format("t,{0}", row[0]));
                     data.Add(String.Format("i,{0}", row[1]));
                     for (int i = 2; i < count; i++)

@@ -68,12 +68,12 @@ namespace dortator {
                         int j = 0;
                         for (; j < sample.v.Count; j++) {
                             float[] v = (float[]) sample.v[j];
-                            series.Points.AddXY (sample.t + interval * j, v[axis]);
+                            series.Points.AddXY (sample.t + (double) interval * j, v[axis]);
                         }
                         // Closes the trace back to zero at the last sample's x, so each block
                         // shows as a pulse from the axis and the next block does not join this one
                         // with a slanted line.
-                        series.Points.AddXY (sample.t + interval * (j - 1), 0);
+                        series.Points.AddXY (sample.t + (double) interval * (j - 1), 0);
                     }
                 }
             }
@@ -154,9 +154,9 @@ namespace dortator {
                 TempSample sample = (TempSample) data.T0[i];
                 if (time != 0) {
                     int end = sample.t + sample.v.Count * sample.i / 1000;
-                    // The end bound is inclusive, so a time exactly at end gives idx equal to
+                    // The end bound is exclusive: a time exactly at end would give idx equal to
                     // v.Count, one past the last reading.
-                    if (time >= sample.t && !(time > end)) {
+                    if (time >= sample.t && time < end) {
                         // Index of the reading at the chosen second: time 12 in a block starting
                         // at 10 with i=500 gives (2*1000)/500 = 4.
                         int idx = (time - sample.t) * 1000 / sample.i;
@@ -224,7 +224,7 @@ namespace dortator {
                             float v = (float) sample.v[n];
                             // In the chosen-time case where no block covered the time, divider
                             // stays 0, so every reading lands on its block's start x.
-                            s0.Points.AddXY (sample.t + divider * n, v);
+                            s0.Points.AddXY (sample.t + (double) divider * n, v);
                         }
                     }
             }
