@@ -8,7 +8,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum SeriesChartType { Line }
 
-    public enum IntervalAutoMode { FixedCount, VariableCount }
+    public enum IntervalAutoMode { VariableCount }
 
     public class LabelStyle
     {
