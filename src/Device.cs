@@ -1,6 +1,7 @@
 using dortator;
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -166,6 +167,7 @@ namespace dortator
         public static int[] getTimes(bool a0, bool a1, bool a2)
         {
             ArrayList arr = new ArrayList();
+            if (sensorsData == null) sensorsData = new Sensors();
             int n0 = sensorsData.A0.Count;
             int n1 = sensorsData.A1.Count;
             int n2 = sensorsData.A2.Count;
@@ -258,14 +260,14 @@ namespace dortator
                         // The header picked for this sample decides the shape: three floats for an
                         // acceleration axis line, one float for temperature.
                         float[] f = {
-                        float.Parse(vv[1]),
-                        float.Parse(vv[2]),
-                        float.Parse(vv[3]) };
+                        float.Parse(vv[1], CultureInfo.InvariantCulture),
+                        float.Parse(vv[2], CultureInfo.InvariantCulture),
+                        float.Parse(vv[3], CultureInfo.InvariantCulture) };
                         a.v.Add(f);
                     }
                     else
                     {
-                        t.v.Add(float.Parse(vv[1]));
+                        t.v.Add(float.Parse(vv[1], CultureInfo.InvariantCulture));
                     }
                 }
             }
@@ -366,10 +368,9 @@ namespace dortator
                 for (int ii = 0; ii < s.v.Count; ++ii)
                 {
                     float f = (float)s.v[ii];
-                    // The float is formatted with the current culture. sensorsDataFromFile parses
-                    // with the same culture, so a saved file reads back only on a machine with the
-                    // same decimal separator.
-                    list.Add("v," + f);
+                    // The float is formatted with the invariant culture, as sensorsDataFromFile
+                    // parses it, so a saved file reads back whatever the machine's decimal separator.
+                    list.Add("v," + f.ToString(CultureInfo.InvariantCulture));
                 }
             }
         }
@@ -383,7 +384,7 @@ namespace dortator
                 for (int ii = 0; ii < s.v.Count; ++ii)
                 {
                     float[] f = (float[])s.v[ii];
-                    list.Add("v," + f[0].ToString() + "," + f[1].ToString() + "," + f[2].ToString());
+                    list.Add("v," + f[0].ToString(CultureInfo.InvariantCulture) + "," + f[1].ToString(CultureInfo.InvariantCulture) + "," + f[2].ToString(CultureInfo.InvariantCulture));
                 }
             }
         }
@@ -459,15 +460,15 @@ namespace dortator
             return null;
         }
         /// <summary>
-        /// Whole seconds of DateTime.Now ticks plus the remaining ticks. The fraction counts ticks
-        /// of 100 ns, not hundredths, so 1.5 s is shown as "1.5000000" and 0.05 s as "0.500000".
+        /// Whole seconds of DateTime.Now ticks plus the remaining ticks of 100 ns, padded to seven
+        /// digits, so 1.5 s is shown as "1.5000000" and 0.05 s as "0.0500000".
         /// </summary>
         private static string timestamp()
         {
             long ticks = DateTime.Now.Ticks;
             long secs = ticks / (long)10000000;
             long cents = ticks % ((long)10000000);
-            return secs + "." + cents;
+            return secs + "." + cents.ToString("D7");
         }
         private static string[] send(string cmd)
         {
@@ -609,7 +610,7 @@ namespace dortator
             // -500 is the no-answer value. Callers must test for it rather than show it as a
             // temperature.
             if (args == null) return -500;
-            loggerTemp = (float)double.Parse(args[0]);
+            loggerTemp = (float)double.Parse(args[0], CultureInfo.InvariantCulture);
 
             return loggerTemp;
         }
@@ -636,9 +637,9 @@ namespace dortator
 
         public static bool setTempThreshold(string sensor, float thr)
         {
-            // The float is formatted with the current culture, so the device may receive a comma
-            // as the decimal separator.
-            String cmd = String.Format("thrt {0} {1}", sensor, thr);
+            // The float is formatted with the invariant culture, so the device always receives a
+            // point as the decimal separator.
+            String cmd = String.Format(CultureInfo.InvariantCulture, "thrt {0} {1}", sensor, thr);
             string[] args = send(cmd);
             if (args != null) return true;
             return false;
@@ -647,12 +648,12 @@ namespace dortator
         {
             string cmd = String.Format("gthrt {0}", sensor);
             string[] args = send(cmd);
-            if (args != null) return (float)double.Parse(args[0]);
+            if (args != null) return (float)double.Parse(args[0], CultureInfo.InvariantCulture);
             return 0;
         }
         public static bool setImpactThresholds(string sensor, float[] values, float param)
         {
-            String cmd = String.Format("thr {0} {1} {2} {3} {4}", sensor,
+            String cmd = String.Format(CultureInfo.InvariantCulture, "thr {0} {1} {2} {3} {4}", sensor,
             values[0], values[1], values[2], param);
             string[] args = send(cmd);
             if (args != null) return true;
@@ -670,8 +671,8 @@ namespace dortator
             if (args != null)
             {
                 string[] values = args[0].Split(' ');
-                float[] flt = new float[]{(float)double.Parse(values[0]),
-                (float)double.Parse(values[1]),(float)double.Parse(values[2]),(float)double.Parse(values[3])};
+                float[] flt = new float[]{(float)double.Parse(values[0], CultureInfo.InvariantCulture),
+                (float)double.Parse(values[1], CultureInfo.InvariantCulture),(float)double.Parse(values[2], CultureInfo.InvariantCulture),(float)double.Parse(values[3], CultureInfo.InvariantCulture)};
                 return flt;
             }
             float[] flt0 = new float[4];

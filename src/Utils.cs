@@ -241,9 +241,9 @@ namespace dortator {
             list.Items.Clear ();
             for (int i = 0; i < times.Count (); i++) {
                 DateTime dt = utcToDateTime (times[i]);
-                // This format must match the one parsed in dateToUtc, so listed entries can be
-                // turned back into timestamps.
-                list.Items.Add (new ListViewItem (dt.ToString ("dd MMM yyyy, HH:mm:ss")));
+                // This format and culture must match the ones parsed in dateToUtc, so listed
+                // entries can be turned back into timestamps.
+                list.Items.Add (new ListViewItem (dt.ToString ("dd MMM yyyy, HH:mm:ss", new CultureInfo ("en-US"))));
             }
         }
 

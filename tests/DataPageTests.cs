@@ -49,11 +49,15 @@ namespace dortator.Tests
         public void openedFileIsSavedUnchanged()
         {
             string saved = Path.GetTempFileName();
-            using (MainForm form = openRecording())
+            // On a machine whose decimal separator is a comma, too.
+            StandIn.inFrench(() =>
             {
-                form.saveFileDialog.FileName = saved;
-                form.saveFileDialog_FileOk(null, null);
-            }
+                using (MainForm form = openRecording())
+                {
+                    form.saveFileDialog.FileName = saved;
+                    form.saveFileDialog_FileOk(null, null);
+                }
+            });
             Assert.Equal(File.ReadAllText(StandIn.Recording).TrimEnd(), File.ReadAllText(saved));
             File.Delete(saved);
         }
@@ -64,7 +68,8 @@ namespace dortator.Tests
             using (MainForm form = openRecording())
             {
                 Assert.Equal(new[] { 1785000010, 1785000015, 1785000025 }, listedTimes(form));
-                form.a2Check.Checked = false;
+                // Listed on a French machine, the impacts still read back as times.
+                StandIn.inFrench(() => form.a2Check.Checked = false);
                 Assert.Equal(new[] { 1785000010, 1785000025 }, listedTimes(form));
                 select(form, 1);
                 Assert.Equal(1785000025, form.accChart.ChartAreas[0].AxisX.Minimum);

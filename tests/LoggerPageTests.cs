@@ -25,6 +25,8 @@ namespace dortator.Tests
                 MainForm form = logger.Window;
                 form.loggerReadButton_Click(null, EventArgs.Empty);
                 Assert.Equal("21.5 °C", form.tempLabel.Text);
+                StandIn.inFrench(() => form.loggerReadButton_Click(null, EventArgs.Empty));
+                Assert.Equal("21,5 °C", form.tempLabel.Text);
 
                 Assert.Equal("Not connected", StandIn.connect(form, "/nonexistent/ttyLOGGER"));
                 form.loggerReadButton_Click(null, EventArgs.Empty);
@@ -43,12 +45,13 @@ namespace dortator.Tests
                 writer.a0EnBox.Text = "1";
                 writer.a2EnBox.Text = "3";
                 writer.t0EnBox.Text = "4";
-                writer.a0XBox.Text = "1.5";
+                writer.a0XBox.Text = "1,5";
                 writer.a0PBox.Text = "40";
                 writer.a1YBox.Text = "2";
                 writer.a2ZBox.Text = "-3";
-                writer.tempThresholdBox.Text = "-10.5";
-                writer.loggerWriteButton_Click(null, EventArgs.Empty);
+                writer.tempThresholdBox.Text = "-10,5";
+                // Typed on a machine whose decimal separator is a comma.
+                StandIn.inFrench(() => writer.loggerWriteButton_Click(null, EventArgs.Empty));
 
                 form.loggerReadButton_Click(null, EventArgs.Empty);
                 Assert.Equal(new[] { "1", "0", "3", "4" }, new[] { form.a0EnBox.Text, form.a1EnBox.Text, form.a2EnBox.Text, form.t0EnBox.Text });

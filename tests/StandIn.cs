@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -38,6 +39,18 @@ namespace dortator.Tests
             form.connectTimer_Tick(null, EventArgs.Empty);
             form.connectTimer_Tick(null, EventArgs.Empty);
             return form.statusLabel.Text;
+        }
+
+        /// <summary>
+        /// Runs a step as on a machine set to French: a comma as the decimal separator, and month
+        /// names that aren't English.
+        /// </summary>
+        public static void inFrench(Action step)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try { step(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         public void Dispose()
