@@ -141,7 +141,7 @@ namespace dortator
                     }
                     break;
                 default:
-                    checkInterafce();
+                    checkInterface();
                     break;
 
             }
@@ -577,7 +577,7 @@ namespace dortator
         /// Sends "time" as a probe with a shorter 500 ms timeout. The reply is only checked for
         /// being present, not parsed.
         /// </summary>
-        public static bool checkInterafce()
+        public static bool checkInterface()
         {
             string[] args = send("time", 500);
             if (args != null)
