@@ -466,9 +466,9 @@ namespace dortator
         private static string timestamp()
         {
             long ticks = DateTime.Now.Ticks;
-            long secs = ticks / (long)10000000;
-            long cents = ticks % ((long)10000000);
-            return secs + "." + cents.ToString("D7");
+            long secs = ticks / TimeSpan.TicksPerSecond;
+            long fraction = ticks % TimeSpan.TicksPerSecond;
+            return secs + "." + fraction.ToString("D7");
         }
         private static string[] send(string cmd)
         {
