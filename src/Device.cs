@@ -168,26 +168,23 @@ namespace dortator
         {
             ArrayList arr = new ArrayList();
             if (sensorsData == null) sensorsData = new Sensors();
-            int n0 = sensorsData.A0.Count;
-            int n1 = sensorsData.A1.Count;
-            int n2 = sensorsData.A2.Count;
             if(a0) addTimes(arr, sensorsData.A0);
             if (a1) addTimes(arr, sensorsData.A1);
             if (a2) addTimes(arr, sensorsData.A2);
             // The list holds only boxed ints, so Sort compares them as numbers.
             arr.Sort();
-            int len = 0;
-            ArrayList l = new ArrayList();
+            int last = 0;
+            ArrayList times = new ArrayList();
             for (int i = 0; i < arr.Count; i++)
             {
-                // len starts at 0, so a start time of 0 is always dropped from the result.
-                if(len != (int)arr[i])
+                // last starts at 0, so a start time of 0 is always dropped from the result.
+                if(last != (int)arr[i])
                 {
-                    l.Add(arr[i]);
-                    len = (int)arr[i];
+                    times.Add(arr[i]);
+                    last = (int)arr[i];
                 }
             }
-            return (int[])l.ToArray(typeof(int));
+            return (int[])times.ToArray(typeof(int));
         }
         /// <summary>
         /// Rebuilds all channel data from text written by sensorsDataToFile. A channel header line
