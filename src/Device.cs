@@ -396,11 +396,11 @@ namespace dortator
                 TempSample t = new TempSample();
                 t.t = 0;
                 t.i = 1000;
-                t.v.Add((float)12.3);
-                t.v.Add((float)14.6);
+                t.v.Add(12.3f);
+                t.v.Add(14.6f);
                 AccSample acc = new AccSample();
-                float[] v0 = { (float)1.0, (float)10, (float)-2 };
-                float[] v1 = { (float)8.0, (float)6, (float)-10 };
+                float[] v0 = { 1, 10, -2 };
+                float[] v1 = { 8, 6, -10 };
                 acc.t = 0;
                 acc.i = 5;
                 acc.v.Add(v0);
@@ -565,7 +565,7 @@ namespace dortator
             ret.Add(sensor);
             for (int i = 0; i < impacts.Count; i++)
             {
-                downloadSensorData(sensor, (int)(impacts[i]), ret);
+                downloadSensorData(sensor, (int)impacts[i], ret);
             }
             return ret;
         }
@@ -704,7 +704,7 @@ namespace dortator
             {
                 for (int j = 0; j < args.Count(); j++)
                 {
-                    string[] row = (args[j]).Split(',');
+                    string[] row = args[j].Split(',');
                     int count = row.Count();
                     data.Add(String.Format("t,{0}", row[0]));
                     data.Add(String.Format("i,{0}", row[1]));

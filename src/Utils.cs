@@ -44,7 +44,7 @@ namespace dortator {
                     // The spacing comes from the first matching sample only and is assumed to hold
                     // for every block and channel.
                     if (range.inter == 0f)
-                        range.inter = (float) sample.i / 1000f;
+                        range.inter = sample.i / 1000f;
                     // End time in whole seconds: i is taken as milliseconds per reading, so 500
                     // readings at i=20 give t+10; integer division drops any fraction.
                     int end = sample.t + sample.i * sample.v.Count / 1000;
@@ -171,7 +171,7 @@ namespace dortator {
                     // drawn, because this path skips the flat line below.
                     t = sample.t;
                     if (divider == 0f)
-                        divider = (float) sample.i / 1000f;
+                        divider = sample.i / 1000f;
                     int end = sample.t + (int) (divider * sample.v.Count);
                     if (min == 0 || sample.t < min) min = sample.t;
                     if (end > max) max = end;
