@@ -422,8 +422,7 @@ namespace dortator
             txtTempSensor(sensorsData.T0, list);
             // Lines are joined with '\n' only, which is the separator sensorsDataFromFile splits
             // on.
-            string ret = string.Join("\n", list.ToArray());
-            return ret;
+            return string.Join("\n", list.ToArray());
         }
 
         public static Sensors getSensors()
@@ -668,12 +667,10 @@ namespace dortator
             if (args != null)
             {
                 string[] values = args[0].Split(' ');
-                float[] flt = new float[]{(float)double.Parse(values[0], CultureInfo.InvariantCulture),
+                return new float[]{(float)double.Parse(values[0], CultureInfo.InvariantCulture),
                 (float)double.Parse(values[1], CultureInfo.InvariantCulture),(float)double.Parse(values[2], CultureInfo.InvariantCulture),(float)double.Parse(values[3], CultureInfo.InvariantCulture)};
-                return flt;
             }
-            float[] flt0 = new float[4];
-            return flt0;
+            return new float[4];
         }
         /// <summary>
         /// Expects one reply line of comma-separated impact times. Without an answer the list is

@@ -81,7 +81,6 @@ namespace dortator {
 
         public static void DrawAccChart (Chart chart, int time, Sensors data, int axis, bool ch1, bool ch2, bool ch3, int scale) {
             int offset = 0;
-            int scrange = scale;
             Range range = new Range ();
             // The x span is built from all three channels even when some are hidden, so toggling a
             // channel keeps the axis fixed.
@@ -113,8 +112,8 @@ namespace dortator {
             chart.ChartAreas[0].AxisX.Interval = range.inter;
             chart.ChartAreas[0].AxisY.LabelStyle.Enabled = true;
 
-            chart.ChartAreas[0].AxisY.Minimum = -scrange;
-            chart.ChartAreas[0].AxisY.Maximum = scrange;
+            chart.ChartAreas[0].AxisY.Minimum = -scale;
+            chart.ChartAreas[0].AxisY.Maximum = scale;
             chart.ChartAreas[0].AxisY.MinorGrid.Enabled = false;
             chart.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
             chart.ChartAreas[0].AxisX.MajorGrid.LineColor = System.Drawing.Color.White;
