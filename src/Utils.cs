@@ -249,10 +249,10 @@ namespace dortator {
         public static int dateToUtc (String date) {
             // A fixed en-US culture keeps the month names parseable regardless of the user's
             // locale.
-            System.Globalization.CultureInfo ii = new System.Globalization.CultureInfo("en-US");
+            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
             String format = "dd' 'MMM' 'yyyy', 'HH':'mm':'ss";
             // Throws FormatException if the text does not match the format exactly.
-            DateTime timeStamp = DateTime.ParseExact(date, format, ii) ;
+            DateTime timeStamp = DateTime.ParseExact(date, format, culture);
             DateTime utcTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             // The parsed time has unspecified kind, so ToUniversalTime treats it as local time.
             int epoch = (int)(timeStamp.ToUniversalTime() - utcTime).TotalSeconds;
